@@ -74,6 +74,7 @@ public class Tutorial : MonoBehaviour
     /// </summary>
     public void OnclickMyseft()
     {       
+        CloseBox();
         // Phase 0 progress is kept in TutorialNoSave, steps 0 to 6; step 6 starts the battle and
         // does not advance, so repeated clicks there call Battle again.
         if (GameManager.Tutorial == 0)
