@@ -142,7 +142,7 @@ public class Scenes
         {
             Transform on = targets.FirstOrDefault(t => t.position.ToString() == tutorial.transform.position.ToString());
             report.AppendLine("hand: " + (on == null ? "moving" : "on " + on.gameObject.name) + ", collider " + (tutorial.Hand.GetComponent<Collider>().enabled ? "on" : "off"));
-            report.AppendLine("screens open: " + string.Join(", ", screens.Where(s => s != null && s.activeSelf).Select(s => s.name)));
+            report.AppendLine("screens open: " + string.Join(", ", screens.Where(s => s.activeSelf).Select(s => s.name)));
         }
         report.AppendLine("GameManager: Tutorial " + GameManager.Tutorial + ", TutorialSave " + GameManager.TutorialSave
             + ", TutorialNoSave " + GameManager.TutorialNoSave + ", stage " + GameManager.stage + ", level id " + GameManager.levelID
