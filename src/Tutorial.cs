@@ -76,7 +76,7 @@ public class Tutorial : MonoBehaviour
     {       
         CloseBox();
         // Phase 0 progress is kept in TutorialNoSave, steps 0 to 6; step 6 starts the battle and
-        // does not advance, so repeated clicks there call Battle again.
+        // does not advance.
         if (GameManager.Tutorial == 0)
         {
             // Click order matters: each action opens the screen that holds the next target, so the
