@@ -190,7 +190,7 @@ public class AudioController : MonoBehaviour
         // clip is dereferenced here, so an unassigned clip field throws here and no object is
         // created.
         GameObject go = new GameObject("Audio: " + clip.name);
-        AudioSource source = go.AddComponent<AudioSource>() as AudioSource;
+        AudioSource source = go.AddComponent<AudioSource>();
         source.clip = clip;
         go.GetComponent<AudioSource>().PlayOneShot(clip);
         // WaitForSeconds uses scaled time, so the wait stretches or stops with Time.timeScale
